@@ -78,7 +78,7 @@ namespace Quatatix.Lib
         public AudioConversionFormat SelectedAudioFormat { get; set; }
 
         [JsonSerializeAttribute]
-        private bool ExtractAudioOnly { get; set; }
+        public bool ExtractAudioOnly { get; set; }
 
 
         public CancellationTokenSource cancellationToken;

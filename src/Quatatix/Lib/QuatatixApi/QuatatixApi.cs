@@ -17,7 +17,7 @@ namespace Quatatix.Lib.QuatatixApi
     /// </summary>
     internal class QuatatixApi
     {
-        private static readonly string Url = "https://api.video-service.example";
+        private static string Url => Properties.Settings.Default.ApiUrl;
 
         private static DefaultContractResolver snakeCaseContract = new DefaultContractResolver()
         {
