@@ -1,0 +1,99 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Compression;
+using System.Threading;
+using System.Windows.Forms;
+using Quatatix;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Quatatix.Tests
+{
+    /// <summary>
+    /// The server stand-in on a free port of 127.0.0.1, serving the sample media from a new folder.
+    /// </summary>
+    public sealed class Server : IDisposable
+    {
+        public static readonly string Repo = FindRepo();
+        private readonly Process process;
+
+        public Server(int rate = 0, string config = null)
+        {
+            Root = Path.Combine(Path.GetTempPath(), "quatatix-www-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Root);
+            Config = config ?? Path.Combine(Repo, "stubs", "server.json");
+            process = Process.Start(new ProcessStartInfo("python3", $"stubs/server.py --root {Root} --port 0 --rate {rate} --config {Config}")
+            {
+                WorkingDirectory = Repo,
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            Base = process.StandardOutput.ReadLine();
+            Process.Start(new ProcessStartInfo("sh", $"stubs/make-media {Root} {Base}") { WorkingDirectory = Repo, UseShellExecute = false }).WaitForExit();
+            Properties.Settings.Default["ApiUrl"] = Base;
+        }
+
+        public string Root { get; }
+        public string Base { get; }
+        public string Config { get; }
+
+        public void Dispose()
+        {
+            process.Kill();
+            process.WaitForExit();
+        }
+
+        private static string FindRepo()
+        {
+            var directory = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(directory, "Quatatix.sln")))
+            {
+                directory = Path.GetDirectoryName(directory.TrimEnd(Path.DirectorySeparatorChar));
+            }
+            return directory;
+        }
+    }
+
+    public static class App
+    {
+        /// <summary>
+        /// The program's Bootstrap, with the youtube-dl and ffmpeg stand-ins put where the update
+        /// check puts them.
+        /// </summary>
+        public static Bootstrap Start(string downloadPath = null)
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Properties.Settings.Default.Tasks = "";
+            Properties.Settings.Default.DownloadPath = downloadPath ?? Path.Combine(Path.GetTempPath(), "quatatix-dl-" + Guid.NewGuid().ToString("N"));
+            Program.Bootstrap = new Bootstrap();
+            PutTools();
+            return Program.Bootstrap;
+        }
+
+        public static void PutTools()
+        {
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "youtube-dl.exe"), Bootstrap.YoutubeDLPath, true);
+            Directory.CreateDirectory(Bootstrap.FfmpegPath);
+            foreach (var tool in new[] { "ffmpeg", "ffprobe" })
+            {
+                File.Copy(Path.Combine(Server.Repo, "stubs", "ffmpeg", tool), Path.Combine(Bootstrap.FfmpegPath, tool), true);
+            }
+        }
+
+        /// <summary>
+        /// Runs the message loop of this thread until the condition holds.
+        /// </summary>
+        public static void Pump(Func<bool> condition, int seconds = 60)
+        {
+            var until = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < until, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+    }
+}
