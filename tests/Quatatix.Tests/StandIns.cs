@@ -1,7 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Quatatix;
@@ -41,6 +42,7 @@ namespace Quatatix.Tests
 
         public void Dispose()
         {
+            Program.Bootstrap?.Tasks.CancelTasks();
             process.Kill();
             process.WaitForExit();
         }
@@ -94,6 +96,59 @@ namespace Quatatix.Tests
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
+        }
+
+        /// <summary>
+        /// Opens a modal dialog and, from this thread's timer, calls step until it returns true.
+        /// </summary>
+        public static void WhileModal(Action open, Func<bool> step)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                if (step()) timer.Stop();
+            };
+            timer.Start();
+            open();
+            timer.Stop();
+        }
+
+        /// <summary>
+        /// Opens something that shows a message box or a system dialog, answers it, and returns
+        /// what it said (null when none showed).
+        /// </summary>
+        public static string Answer(DialogResult result, Action open)
+        {
+            string said = null;
+            WhileModal(open, () =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Namespace == "System.Windows.Forms");
+                if (dialog == null) return false;
+                said = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog) as string ?? dialog.Text;
+                dialog.DialogResult = result;
+                return true;
+            });
+            return said;
+        }
+
+        public static T Get<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        /// <summary>
+        /// Calls a form's event handler as its control would.
+        /// </summary>
+        public static void Raise(object target, string handler, EventArgs e = null)
+        {
+            e = e ?? EventArgs.Empty;
+            target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), e.GetType() }, null)
+                .Invoke(target, new object[] { target, e });
+        }
+
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
     }
 }

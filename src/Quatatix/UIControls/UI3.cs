@@ -508,13 +508,27 @@ namespace Quatatix.UIControls
             this.tableLayoutTasks.ResumeLayout();
         }
 
-        private void linkLabel3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) => Process.Start("https://www.quatatix.example/go/contact");
+        private void linkLabel3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) => OpenLink("https://www.quatatix.example/go/contact");
 
-        private void pictureBoxFB_Click(object sender, EventArgs e) => Process.Start("https://www.quatatix.example/go/fb");
+        private void pictureBoxFB_Click(object sender, EventArgs e) => OpenLink("https://www.quatatix.example/go/fb");
 
-        private void pictureBoxTwitter_Click(object sender, EventArgs e) => Process.Start("https://www.quatatix.example/go/twitter");
+        private void pictureBoxTwitter_Click(object sender, EventArgs e) => OpenLink("https://www.quatatix.example/go/twitter");
 
-        private void pictureBoxDonate_Click(object sender, EventArgs e) => Process.Start("https://www.quatatix.example/go/donate");
+        private void pictureBoxDonate_Click(object sender, EventArgs e) => OpenLink("https://www.quatatix.example/go/donate");
+
+        /// <summary>
+        /// Where nothing opens addresses, Process.Start fails; the program goes on.
+        /// </summary>
+        private static void OpenLink(string url)
+        {
+            try
+            {
+                Process.Start(url);
+            }
+            catch (Win32Exception)
+            {
+            }
+        }
 
         #region Windows Form Designer generated code
         private IContainer components;
