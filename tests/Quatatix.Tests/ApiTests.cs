@@ -33,6 +33,16 @@ namespace Quatatix.Tests
         }
 
         [Fact]
+        public void TheAnonymousAccountIsKeptAcrossStarts()
+        {
+            var first = App.Start().Uuid;
+            Assert.False(string.IsNullOrEmpty(first));
+            Assert.Equal(first, App.Start().Uuid);
+            Properties.Settings.Default.FirebaseAuth = "";
+            Assert.NotEqual(first, App.Start().Uuid);
+        }
+
+        [Fact]
         public void StatsReachTheServerWithFourFields()
         {
             using (var server = new Server())

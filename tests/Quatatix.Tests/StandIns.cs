@@ -64,13 +64,13 @@ namespace Quatatix.Tests
         /// The program's Bootstrap, with the youtube-dl and ffmpeg stand-ins put where the update
         /// check puts them.
         /// </summary>
-        public static Bootstrap Start(string downloadPath = null)
+        public static Bootstrap Start(bool tools = true)
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Properties.Settings.Default.Tasks = "";
-            Properties.Settings.Default.DownloadPath = downloadPath ?? Path.Combine(Path.GetTempPath(), "quatatix-dl-" + Guid.NewGuid().ToString("N"));
+            Properties.Settings.Default.DownloadPath = Path.Combine(Path.GetTempPath(), "quatatix-dl-" + Guid.NewGuid().ToString("N"));
             Program.Bootstrap = new Bootstrap();
-            PutTools();
+            if (tools) PutTools();
             return Program.Bootstrap;
         }
 
