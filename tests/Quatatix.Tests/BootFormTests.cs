@@ -31,8 +31,7 @@ namespace Quatatix.Tests
                 Assert.Equal(1, Properties.Settings.Default.YoutubeDLVersion);
                 Assert.Equal("local", Properties.Settings.Default.Uc);
 
-                var task = new TaskItem { Url = server.Base + "/clip1.mp4", Title = server.Base + "/clip1.mp4", Status = TaskItem.TaskItemStatus.PENDING, Quality = 5 };
-                bootstrap.Tasks.AddTask(task);
+                var task = App.AddTask(bootstrap, server.Base + "/clip1.mp4", 5);
                 App.Pump(() => task.Status == TaskItem.TaskItemStatus.FINISHED);
                 Assert.True(File.Exists(Path.Combine(Properties.Settings.Default.DownloadPath, "clip1.mp3")));
             }

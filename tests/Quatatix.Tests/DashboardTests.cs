@@ -96,8 +96,7 @@ namespace Quatatix.Tests
                 var bootstrap = App.Start();
                 using (var ui = Open())
                 {
-                    var task = new TaskItem { Url = server.Base + "/clip1.mp4", Title = server.Base + "/clip1.mp4", Status = TaskItem.TaskItemStatus.PENDING };
-                    bootstrap.Tasks.AddTask(task);
+                    var task = App.AddTask(bootstrap, server.Base + "/clip1.mp4", 0);
                     var row = Row(ui, task);
                     App.Pump(() => task.Progress > 0.1);
                     App.Click(App.Get<Button>(row, "buttonPause"));

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Quatatix;
+using Quatatix.Lib;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -72,6 +73,17 @@ namespace Quatatix.Tests
             Program.Bootstrap = new Bootstrap();
             if (tools) PutTools();
             return Program.Bootstrap;
+        }
+
+        /// <summary>
+        /// A task for an address, added as UI3 adds one: its title is the address until its info is
+        /// fetched.
+        /// </summary>
+        public static TaskItem AddTask(Bootstrap bootstrap, string url, int quality)
+        {
+            var task = new TaskItem { Url = url, Title = url, Status = TaskItem.TaskItemStatus.PENDING, Quality = quality };
+            bootstrap.Tasks.AddTask(task);
+            return task;
         }
 
         public static void PutTools()

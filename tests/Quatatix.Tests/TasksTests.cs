@@ -9,13 +9,6 @@ namespace Quatatix.Tests
 {
     public class TasksTests
     {
-        private static TaskItem Add(Bootstrap bootstrap, string url, int quality)
-        {
-            var task = new TaskItem { Url = url, Title = url, Status = TaskItem.TaskItemStatus.PENDING, Quality = quality };
-            bootstrap.Tasks.AddTask(task);
-            return task;
-        }
-
         private static bool Ended(TaskItem task)
         {
             return task.Status == TaskItem.TaskItemStatus.FINISHED || task.Status == TaskItem.TaskItemStatus.FAILED;
@@ -65,7 +58,7 @@ namespace Quatatix.Tests
         {
             using (var server = new Server())
             {
-                var task = Add(App.Start(), server.Base + "/clip2.mp4", 5);
+                var task = App.AddTask(App.Start(), server.Base + "/clip2.mp4", 5);
                 App.Pump(() => Ended(task));
                 Assert.Equal(TaskItem.TaskItemStatus.FINISHED, task.Status);
                 Assert.Equal(new[] { "clip2.mp3" }, Directory.GetFiles(Properties.Settings.Default.DownloadPath).Select(Path.GetFileName));
@@ -78,7 +71,7 @@ namespace Quatatix.Tests
         {
             using (var server = new Server())
             {
-                var task = Add(App.Start(), server.Base + "/missing.mp4", 0);
+                var task = App.AddTask(App.Start(), server.Base + "/missing.mp4", 0);
                 App.Pump(() => Ended(task));
                 Assert.Equal(TaskItem.TaskItemStatus.FAILED, task.Status);
             }
@@ -91,7 +84,7 @@ namespace Quatatix.Tests
             {
                 var bootstrap = App.Start();
                 var url = server.Base + "/clip1.mp4";
-                var task = Add(bootstrap, url, 0);
+                var task = App.AddTask(bootstrap, url, 0);
                 App.Pump(() => task.Progress > 0.1);
                 task.PauseDownload();
                 Assert.Empty(ProcessesOf(url));
@@ -106,7 +99,7 @@ namespace Quatatix.Tests
                 Assert.Equal(TaskItem.TaskItemStatus.FINISHED, task.Status);
                 Assert.Equal(File.ReadAllBytes(Path.Combine(server.Root, "clip1.mp4")), File.ReadAllBytes(task.FinalFile));
 
-                var deleted = Add(bootstrap, server.Base + "/clip2.mp4", 0);
+                var deleted = App.AddTask(bootstrap, server.Base + "/clip2.mp4", 0);
                 App.Pump(() => deleted.Progress > 0.1);
                 deleted.DeleteDownload();
                 Assert.Equal(TaskItem.TaskItemStatus.DELETE, deleted.Status);
@@ -121,8 +114,8 @@ namespace Quatatix.Tests
             {
                 var bootstrap = App.Start();
                 bootstrap.Tasks.SetNumberOfConcurentDownloads(1);
-                var first = Add(bootstrap, server.Base + "/clip1.mp4", 0);
-                var second = Add(bootstrap, server.Base + "/clip2.mp4", 0);
+                var first = App.AddTask(bootstrap, server.Base + "/clip1.mp4", 0);
+                var second = App.AddTask(bootstrap, server.Base + "/clip2.mp4", 0);
                 var together = false;
                 App.Pump(() =>
                 {
