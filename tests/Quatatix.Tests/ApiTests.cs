@@ -56,7 +56,7 @@ namespace Quatatix.Tests
         }
 
         [Fact]
-        public void FileDownloaderWritesTheWholeFileAndResumesAPartialOne()
+        public void FileDownloaderWritesTheWholeFileResumesAPartialOneAndReadsASizeOver2GB()
         {
             using (var server = new Server())
             {
@@ -74,17 +74,31 @@ namespace Quatatix.Tests
                 File.WriteAllBytes(partial, clip.Take(1000).ToArray());
                 new FileDownloader(server.Base + "/clip1.mp4", partial).Start();
                 Assert.Equal(clip, File.ReadAllBytes(partial));
+
+                using (var big = File.Create(Path.Combine(server.Root, "big.bin")))
+                {
+                    big.SetLength(3L << 30);
+                }
+                Assert.Equal(3L << 30, new FileDownloader(server.Base + "/big.bin", Path.GetTempFileName()).ContentLength);
             }
         }
 
         [Fact]
-        public void UpdaterExtractsAZipAndRefusesAnEntryOutsideTheFolder()
+        public void UpdaterExtractsAZipWithFoldersAndRefusesAnEntryOutsideTheFolder()
         {
             using (var server = new Server())
             {
                 var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "quatatix-x-" + Path.GetRandomFileName())).FullName;
                 new Updater { Url = server.Base + "/ffmpeg.zip", ExtractAfterDownload = true, ExtractPath = folder }.DownloadUpdate();
                 Assert.Equal(new[] { "ffmpeg", "ffprobe" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
+
+                using (var zip = ZipFile.Open(Path.Combine(server.Root, "nested.zip"), ZipArchiveMode.Create))
+                {
+                    zip.CreateEntry("bin/");
+                    zip.CreateEntryFromFile(Path.Combine(folder, "ffmpeg"), "bin/ffmpeg");
+                }
+                new Updater { Url = server.Base + "/nested.zip", ExtractAfterDownload = true, ExtractPath = folder }.DownloadUpdate();
+                Assert.Equal(File.ReadAllBytes(Path.Combine(folder, "ffmpeg")), File.ReadAllBytes(Path.Combine(folder, "bin", "ffmpeg")));
 
                 using (var zip = ZipFile.Open(Path.Combine(server.Root, "evil.zip"), ZipArchiveMode.Create))
                 {

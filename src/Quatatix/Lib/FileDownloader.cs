@@ -32,7 +32,7 @@ namespace Quatatix.Lib
             _destination = destination;
             _chunkSize = chunkSizeInBytes;
 
-            _contentLength = new Lazy<long>(() => Convert.ToInt32(GetContentLength()));
+            _contentLength = new Lazy<long>(GetContentLength);
 
             BytesWritten = GetExistingFileLength(_destination);
         }

@@ -74,7 +74,12 @@ namespace Quatatix.Lib
                         {
                             throw new InvalidDataException("Archive entry is outside the extraction folder: " + entry.FullName);
                         }
-                        entry.ExtractToFile(completeFileName, true);
+                        // A folder entry ("bin/") has no name: only its folder is made.
+                        Directory.CreateDirectory(Path.GetDirectoryName(completeFileName));
+                        if (entry.Name.Length > 0)
+                        {
+                            entry.ExtractToFile(completeFileName, true);
+                        }
                     }
                 }
                 File.Delete(TemporaryPath);
@@ -110,7 +115,11 @@ namespace Quatatix.Lib
                 {
                     executedProcess = Process.Start(executedProcessInfo);
                 }
-                catch { }
+                catch
+                {
+                    ExecutedWithSuccess = false;
+                    OnUpdaterProcessExecutedFailed();
+                }
             }
             else
             {
