@@ -115,12 +115,14 @@ namespace Quatatix.Tests
         }
 
         [Fact]
-        public void TheFilterShowsOnlyTheMatchingRows()
+        public void ARowShowsItsProgressAndTheFilterShowsOnlyTheMatchingRows()
         {
             var bootstrap = App.Start();
             using (var ui = Open())
             {
-                var finished = Add(bootstrap, TaskItem.TaskItemStatus.FINISHED);
+                var finished = new TaskItem { Url = "http://127.0.0.1:1/x", Title = "t", Status = TaskItem.TaskItemStatus.FINISHED, Progress = 1 };
+                bootstrap.Tasks.AddTask(finished);
+                Assert.Equal(1f, Row(ui, finished).ProgressBar);
                 var paused = Add(bootstrap, TaskItem.TaskItemStatus.INTRERUPTED);
                 var failed = Add(bootstrap, TaskItem.TaskItemStatus.PENDING);
                 App.Pump(() => failed.Status == TaskItem.TaskItemStatus.FAILED);

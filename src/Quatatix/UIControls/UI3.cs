@@ -140,7 +140,7 @@ namespace Quatatix.UIControls
                     Name = task.TaskId.ToString(),
                     Title = task.Title,
                     Status = task.Status,
-                    ProgressBar = (int)task.Progress * 100,
+                    ProgressBar = task.Progress,
                 };
 
                 if (task.Ishidden)
