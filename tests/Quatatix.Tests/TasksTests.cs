@@ -67,13 +67,27 @@ namespace Quatatix.Tests
         }
 
         [Fact]
-        public void AnAddressThatAnswers404EndsFailed()
+        public void AnAddressThatAnswers404OrAMissingYoutubeDLEndsFailed()
         {
             using (var server = new Server())
             {
-                var task = App.AddTask(App.Start(), server.Base + "/missing.mp4", 0);
+                var bootstrap = App.Start();
+                var task = App.AddTask(bootstrap, server.Base + "/missing.mp4", 0);
                 App.Pump(() => Ended(task));
                 Assert.Equal(TaskItem.TaskItemStatus.FAILED, task.Status);
+
+                // A restored task skips the info fetch: the download itself fails.
+                var restored = new TaskItem { Url = server.Base + "/missing.mp4", Title = "missing", Status = TaskItem.TaskItemStatus.PENDING };
+                bootstrap.Tasks.AddTask(restored);
+                App.Pump(() => Ended(restored));
+                Assert.Equal(TaskItem.TaskItemStatus.FAILED, restored.Status);
+
+                File.Delete(Bootstrap.YoutubeDLPath);
+                var added = App.AddTask(bootstrap, server.Base + "/clip1.mp4", 0);
+                var resumed = new TaskItem { Url = server.Base + "/clip1.mp4", Title = "clip1", Status = TaskItem.TaskItemStatus.PENDING };
+                bootstrap.Tasks.AddTask(resumed);
+                App.Pump(() => Ended(added) && Ended(resumed), 10);
+                Assert.Equal(new[] { TaskItem.TaskItemStatus.FAILED, TaskItem.TaskItemStatus.FAILED }, new[] { added.Status, resumed.Status });
             }
         }
 
@@ -87,7 +101,8 @@ namespace Quatatix.Tests
                 var task = App.AddTask(bootstrap, url, 0);
                 App.Pump(() => task.Progress > 0.1);
                 task.PauseDownload();
-                Assert.Empty(ProcessesOf(url));
+                // SIGKILL ends the processes a moment after the call.
+                App.Pump(() => !ProcessesOf(url).Any(), 5);
                 System.Threading.Thread.Sleep(1500);
                 System.Windows.Forms.Application.DoEvents();
                 Assert.Equal(TaskItem.TaskItemStatus.INTRERUPTED, task.Status);

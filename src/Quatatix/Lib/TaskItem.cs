@@ -114,6 +114,7 @@ namespace Quatatix.Lib
             set
             {
                 quality = value;
+                ExtractAudioOnly = false;
                 switch (quality)
                 {
                     case 0:
@@ -133,8 +134,6 @@ namespace Quatatix.Lib
                         break;
                     case 5:
                         SelectedQuality = QUALITY.AUDIO;
-                        // ExtractAudioOnly is never cleared by later cases, so once audio-only is
-                        // chosen it stays for this item.
                         ExtractAudioOnly = true;
                         SelectedAudioFormat = AudioConversionFormat.Mp3;
                         break;
@@ -179,8 +178,16 @@ namespace Quatatix.Lib
             // new fetch.
             cancellationToken = new CancellationTokenSource();
 
-            var result =
-                await Program.Bootstrap.YoutubeDLTaskFetcher.RunVideoDataFetch(Url, cancellationToken.Token, likeLive: true);
+            RunResult<VideoData> result;
+            try
+            {
+                result = await Program.Bootstrap.YoutubeDLTaskFetcher.RunVideoDataFetch(Url, cancellationToken.Token, likeLive: true);
+            }
+            catch (Exception e) when (!(e is OperationCanceledException))
+            {
+                // youtube-dl could not be run: the fetch failed.
+                result = new RunResult<VideoData>();
+            }
             if (result.Success)
             {
                 VideoData = result.Data;
@@ -222,8 +229,8 @@ namespace Quatatix.Lib
                 VideoSize = p.Size;
                 
                 // A Paused status is kept even if progress reports still arrive after
-                // cancellation, so a late report cannot flip the row back to Downloading or
-                // Finished.
+                // cancellation, so a late report cannot flip the row back to Downloading,
+                // Converting, Finished or Failed.
                 if (Status != TaskItemStatus.INTRERUPTED && p.State == DownloadState.Downloading)
                 {
                     Status = downloadingStep;
@@ -234,11 +241,14 @@ namespace Quatatix.Lib
                     Status = TaskItemStatus.FINISHED;
                 }
 
-                // PostProcessing is applied without the pause check, so a late conversion report
-                // can override Paused.
-                if (p.State == DownloadState.PostProcessing)
+                if (Status != TaskItemStatus.INTRERUPTED && p.State == DownloadState.PostProcessing)
                 {
                     Status = TaskItemStatus.POSTPROCESSING;
+                }
+
+                if (Status != TaskItemStatus.INTRERUPTED && p.State == DownloadState.Error)
+                {
+                    Status = TaskItemStatus.FAILED;
                 }
 
                 if (p.TemporaryFile != null)
@@ -291,8 +301,8 @@ namespace Quatatix.Lib
             {
                 options.RecodeVideo = SelectedVideoFormat;
             }
-            // Exceptions from the downloader, including cancellation on pause, are swallowed here,
-            // so the outcome is known only through Status.
+            // Cancellation on pause or delete is swallowed here; any other exception from the
+            // downloader fails the task.
             try
             {
                 
@@ -301,8 +311,13 @@ namespace Quatatix.Lib
                     await Program.Bootstrap.YoutubeDLDownloader.RunWithOptions(Url, options, cancellationToken.Token, progress, null);
                 }
             }
-            catch (Exception e)
+            catch (OperationCanceledException)
             {
+            }
+            catch (Exception)
+            {
+                Status = TaskItemStatus.FAILED;
+                ProgressUpdate?.Invoke(this, EventArgs);
             }
         }
 
@@ -341,18 +356,18 @@ namespace Quatatix.Lib
             CancelTask();
             ProgressUpdate?.Invoke(this, EventArgs);
 
-            try
+            TemporaryFiles.ForEach(file =>
             {
-                TemporaryFiles.ForEach(file =>
+                try
                 {
                     // The downloader keeps partial data in "<name>.part" files (NoPart is false),
                     // so the suffix is added to each tracked name.
                     File.Delete(file + ".part");
-                });
-            }
-            catch (Exception e)
-            {
-            }
+                }
+                catch (Exception e)
+                {
+                }
+            });
         }
 
         internal void TaskChecked(bool state)
