@@ -48,7 +48,10 @@ namespace Quatatix.UIControls
 			{
 				// Anything past the bottom edge is clipped, so only a 2-pixel strip shows; at
 				// Height 30, rows 28–29.
-				pevent.Graphics.FillRectangle(new SolidBrush(onHoverUnderlineColor), 0, Height - 2, Width, Height);
+				using (var brush = new SolidBrush(onHoverUnderlineColor))
+				{
+					pevent.Graphics.FillRectangle(brush, 0, Height - 2, Width, Height);
+				}
 			}
 		}
 	}
