@@ -14,10 +14,10 @@ namespace Quatatix.Lib
 {
     public class TaskItem
     {
-        [JsonSerializeAttribute]
+        [JsonSerialize]
         public string Url { get; set; }
 
-        [JsonSerializeAttribute]
+        [JsonSerialize]
         public string Title { get; set; }
 
         public float? Duration { get; set; }
@@ -26,7 +26,7 @@ namespace Quatatix.Lib
 
         public TaskItemEventArgs EventArgs => new TaskItemEventArgs(this);
 
-        [JsonSerializeAttribute]
+        [JsonSerialize]
         public string Status { get; set; }
 
         public float Progress { get; set; }
@@ -37,7 +37,7 @@ namespace Quatatix.Lib
 
         public bool IsInTable { get; set; }
 
-        public bool Ishidden { get; set; }
+        public bool IsHidden { get; set; }
 
         public bool IsChecked { get; set; }
 
@@ -59,7 +59,7 @@ namespace Quatatix.Lib
             public static string DELETE = "Deleted";
         }
 
-        [JsonSerializeAttribute] public string SelectedQuality { get; set; }
+        [JsonSerialize] public string SelectedQuality { get; set; }
 
         public struct QUALITY
         {
@@ -71,13 +71,13 @@ namespace Quatatix.Lib
             public static string AUDIO          = "bestaudio/best";
         }
 
-        [JsonSerializeAttribute]
+        [JsonSerialize]
         public VideoRecodeFormat SelectedVideoFormat { get; set; }
 
-        [JsonSerializeAttribute]
+        [JsonSerialize]
         public AudioConversionFormat SelectedAudioFormat { get; set; }
 
-        [JsonSerializeAttribute]
+        [JsonSerialize]
         public bool ExtractAudioOnly { get; set; }
 
 
@@ -98,7 +98,7 @@ namespace Quatatix.Lib
             public static AudioConversionFormat AUDIO_WAV = AudioConversionFormat.Wav;
         }
 
-        [JsonSerializeAttribute]
+        [JsonSerialize]
         public string FinalFile { get; set; }
 
         public event EventHandler ProgressUpdate;
@@ -147,7 +147,7 @@ namespace Quatatix.Lib
         /// <summary>
         /// Serialized so a restored task can still delete its partial files.
         /// </summary>
-        [JsonSerializeAttribute]
+        [JsonSerialize]
         public List<string> TemporaryFiles { get; internal set; } = new List<string>();
 
         private string downloadingStep = TaskItemStatus.DOWNLOADING;
@@ -364,7 +364,7 @@ namespace Quatatix.Lib
                     // so the suffix is added to each tracked name.
                     File.Delete(file + ".part");
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                 }
             });
@@ -401,7 +401,7 @@ namespace Quatatix.Lib
                     Process.Start(Properties.Settings.Default.DownloadPath);
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
             }
         }

@@ -91,17 +91,17 @@ namespace Quatatix.UIControls
             var task = Program.Bootstrap.Tasks.GetTaskItem(((TaskItemEventArgs)e).TaskId);
             // Every pass starts hidden and only a matching filter makes the row visible, so a
             // status that no branch lists stays hidden under any filter but "All".
-            task.Ishidden = true;
+            task.IsHidden = true;
 
             // A deleted task is hidden under every filter, including "All".
             if (task.Status == TaskItem.TaskItemStatus.DELETE)
             {
-                task.Ishidden = true;
+                task.IsHidden = true;
             }
             else if (this.comboBoxFilter.SelectedIndex == 0) //All
             {
                 //Show all
-                task.Ishidden = false;
+                task.IsHidden = false;
             }
             else
             {
@@ -110,24 +110,24 @@ namespace Quatatix.UIControls
                 // post-processing stages.
                 if (this.comboBoxFilter.SelectedIndex == 1 && (task.Status == TaskItem.TaskItemStatus.DOWNLOADING || task.Status == TaskItem.TaskItemStatus.DOWNLOADING_AUDIO || task.Status == TaskItem.TaskItemStatus.POSTPROCESSING))
                 {
-                    task.Ishidden = false;
+                    task.IsHidden = false;
                 }
                 else if (this.comboBoxFilter.SelectedIndex == 2 && (task.Status == TaskItem.TaskItemStatus.PENDING || task.Status == TaskItem.TaskItemStatus.QUEUE))
                 {
-                    task.Ishidden = false;
+                    task.IsHidden = false;
                 }
                 else if (this.comboBoxFilter.SelectedIndex == 3 && (task.Status == TaskItem.TaskItemStatus.FINISHED))
                 {
-                    task.Ishidden = false;
+                    task.IsHidden = false;
                 }
                 else if (this.comboBoxFilter.SelectedIndex == 4 && (task.Status == TaskItem.TaskItemStatus.FAILED))
                 {
-                    task.Ishidden = false;
+                    task.IsHidden = false;
                 }
                 else if (this.comboBoxFilter.SelectedIndex == 5 && (task.Status == TaskItem.TaskItemStatus.INTRERUPTED))
                 {
                     // The "Paused" entry shows INTRERUPTED tasks.
-                    task.Ishidden = false;
+                    task.IsHidden = false;
                 }
             }
 
@@ -143,7 +143,7 @@ namespace Quatatix.UIControls
                     ProgressBar = task.Progress,
                 };
 
-                if (task.Ishidden)
+                if (task.IsHidden)
                 {
                     row.Hide();
                 }
@@ -200,7 +200,7 @@ namespace Quatatix.UIControls
                 if (rowDataGrid != null)
                 {
 
-                    if (task.Ishidden)
+                    if (task.IsHidden)
                     {
                         rowDataGrid.Hide();
                     }
@@ -417,11 +417,11 @@ namespace Quatatix.UIControls
             {
                 // Select-all only checks rows the current filter shows. Hidden tasks are
                 // unchecked, and clearing the box unchecks every task.
-                if (this.checkBoxAll.Checked && task.Ishidden)
+                if (this.checkBoxAll.Checked && task.IsHidden)
                 {
                     task.IsChecked = false;
                 }
-                else if (this.checkBoxAll.Checked && !task.Ishidden)
+                else if (this.checkBoxAll.Checked && !task.IsHidden)
                 {
                     task.IsChecked = true;
                     show = true;
