@@ -107,8 +107,7 @@ namespace Quatatix.Lib
 
             public int GetHashCode(Exception e)
             {
-                var hashCode = (e.GetType().Name + e.Message).GetHashCode();
-                return hashCode;
+                return (e.GetType().Name + e.Message).GetHashCode();
             }
         }
         public void Start()

@@ -13,9 +13,7 @@ namespace Quatatix.Lib
         public async Task<FirebaseAuthLink> CreateAnonymousAccountAsync()
         {
             FirebaseAuthProvider firebaseAuthProvider = new FirebaseAuthProvider(new FirebaseConfig(FirebaseApiKey));
-            FirebaseAuthLink firebaseAuthLink = await firebaseAuthProvider.SignInAnonymouslyAsync();
-
-            return firebaseAuthLink;
+            return await firebaseAuthProvider.SignInAnonymouslyAsync();
         }
 
         public static Task<FirebaseAuthLink> RefreshAuth(FirebaseAuth firebaseAuth)
@@ -23,9 +21,7 @@ namespace Quatatix.Lib
             var firebaseAuthProvider = new FirebaseAuthProvider(new FirebaseConfig(FirebaseApiKey));
             firebaseAuth.ExpiresIn = 0; // to force auth to refresh
 
-            var downloadableUrlProvider = new FirebaseAuthLink(firebaseAuthProvider, firebaseAuth);
-
-            return downloadableUrlProvider.GetFreshAuthAsync();
+            return new FirebaseAuthLink(firebaseAuthProvider, firebaseAuth).GetFreshAuthAsync();
         }
     }
 }
