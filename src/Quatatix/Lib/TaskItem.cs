@@ -81,7 +81,7 @@ namespace Quatatix.Lib
         public bool ExtractAudioOnly { get; set; }
 
 
-        public CancellationTokenSource cancellationToken;
+        public CancellationTokenSource cancellationTokenSource;
 
         public struct FORMAT
         {
@@ -176,12 +176,12 @@ namespace Quatatix.Lib
         {
             // A fresh token source each run, so a pause from an earlier run does not cancel the
             // new fetch.
-            cancellationToken = new CancellationTokenSource();
+            cancellationTokenSource = new CancellationTokenSource();
 
             RunResult<VideoData> result;
             try
             {
-                result = await Program.Bootstrap.YoutubeDLTaskFetcher.RunVideoDataFetch(Url, cancellationToken.Token, likeLive: true);
+                result = await Program.Bootstrap.YoutubeDLTaskFetcher.RunVideoDataFetch(Url, cancellationTokenSource.Token, likeLive: true);
             }
             catch (Exception e) when (!(e is OperationCanceledException))
             {
@@ -284,7 +284,7 @@ namespace Quatatix.Lib
 
             // Replaced before every download so PauseDownload and CancelTask act on the current
             // run only.
-            cancellationToken = new CancellationTokenSource();
+            cancellationTokenSource = new CancellationTokenSource();
             var options = GetDownloadOptions();
 
             options.Format = SelectedQuality;
@@ -306,9 +306,9 @@ namespace Quatatix.Lib
             try
             {
                 
-                if (cancellationToken != null && !cancellationToken.IsCancellationRequested)
+                if (cancellationTokenSource != null && !cancellationTokenSource.IsCancellationRequested)
                 {
-                    await Program.Bootstrap.YoutubeDLDownloader.RunWithOptions(Url, options, cancellationToken.Token, progress, null);
+                    await Program.Bootstrap.YoutubeDLDownloader.RunWithOptions(Url, options, cancellationTokenSource.Token, progress, null);
                 }
             }
             catch (OperationCanceledException)
@@ -328,9 +328,9 @@ namespace Quatatix.Lib
         internal void PauseDownload()
         {
             Status = TaskItemStatus.INTRERUPTED;
-            if (cancellationToken != null)
+            if (cancellationTokenSource != null)
             {
-                cancellationToken.Cancel();
+                cancellationTokenSource.Cancel();
             }
             ProgressUpdate?.Invoke(this, EventArgs);
         }
@@ -378,9 +378,9 @@ namespace Quatatix.Lib
 
         public void CancelTask()
         {
-            if (cancellationToken != null && !cancellationToken.IsCancellationRequested)
+            if (cancellationTokenSource != null && !cancellationTokenSource.IsCancellationRequested)
             {
-                cancellationToken.Cancel();
+                cancellationTokenSource.Cancel();
             }
         }
 

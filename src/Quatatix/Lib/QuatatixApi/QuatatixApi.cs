@@ -27,7 +27,7 @@ namespace Quatatix.Lib.QuatatixApi
         [JsonIgnore]public ApiResponse Response { get; private set; }
         public Auth Auth;
         public List<ICallableMethod> Calling = new List<ICallableMethod>();
-        private CancellationTokenSource cancellationToken = new CancellationTokenSource();
+        private CancellationTokenSource cancellationTokenSource = new CancellationTokenSource();
 
         public QuatatixApi()
         {
@@ -67,7 +67,7 @@ namespace Quatatix.Lib.QuatatixApi
                 // ResponseHeadersRead returns once the headers arrive; the body is still read in
                 // full as a string below.
                 using (var response = await client
-                    .SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancellationToken.Token))
+                    .SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cancellationTokenSource.Token))
                 {
                     response.EnsureSuccessStatusCode();
                     return await response.Content.ReadAsStringAsync();
@@ -82,7 +82,7 @@ namespace Quatatix.Lib.QuatatixApi
             using (var sw = new StreamWriter(stream, new System.Text.UTF8Encoding(false), 1024, true))
             using (var jsonTextWriter = new JsonTextWriter(sw)
             {
-                Formatting = Newtonsoft.Json.Formatting.None
+                Formatting = Formatting.None
             })
             {
                 var jsonSerializer = new JsonSerializer()
