@@ -62,7 +62,7 @@ namespace Quatatix.Tests
 
                     Clipboard.SetText(server.Base + "/clip1.mp4");
                     box.Text = "";
-                    App.Raise(ui, "linkLabel1_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
+                    App.Raise(ui, "linkLabelPaste_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
                     Assert.Equal(server.Base + "/clip1.mp4", box.Text);
                     box.Text = "";
                     App.Click(App.Get<PictureBox>(ui, "buttonPaste"));
@@ -160,11 +160,11 @@ namespace Quatatix.Tests
                     Assert.True(actions.Visible);
                     Assert.Equal(new[] { false, true, true }, new[] { finished, first, second }.Select(t => t.IsChecked));
 
-                    App.Click(App.Get<Button>(ui, "button1"));
+                    App.Click(App.Get<Button>(ui, "buttonStartSelected"));
                     App.Pump(() => first.Progress > 0);
-                    App.Click(App.Get<Button>(ui, "button2"));
+                    App.Click(App.Get<Button>(ui, "buttonPauseSelected"));
                     Assert.Equal(new[] { TaskItem.TaskItemStatus.INTRERUPTED, TaskItem.TaskItemStatus.INTRERUPTED }, new[] { first.Status, second.Status });
-                    App.Click(App.Get<Button>(ui, "button3"));
+                    App.Click(App.Get<Button>(ui, "buttonDeleteSelected"));
                     Assert.Equal(new[] { TaskItem.TaskItemStatus.FINISHED, TaskItem.TaskItemStatus.DELETE, TaskItem.TaskItemStatus.DELETE }, new[] { finished, first, second }.Select(t => t.Status));
                     Assert.False(Row(ui, first).Visible);
 
@@ -208,7 +208,7 @@ namespace Quatatix.Tests
             App.Start();
             using (var ui = Open())
             {
-                App.Raise(ui, "linkLabel3_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
+                App.Raise(ui, "linkLabelContact_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
                 App.Raise(ui, "pictureBoxFB_Click");
                 App.Raise(ui, "pictureBoxTwitter_Click");
                 App.Raise(ui, "pictureBoxDonate_Click");

@@ -196,25 +196,25 @@ namespace Quatatix.UIControls
             }
             else
             {
-                var rowDataGrid = (RowControl)this.tableLayoutTasks.GetControlFromPosition(0, task.TaskId);
-                if (rowDataGrid != null)
+                var row = (RowControl)this.tableLayoutTasks.GetControlFromPosition(0, task.TaskId);
+                if (row != null)
                 {
 
                     if (task.IsHidden)
                     {
-                        rowDataGrid.Hide();
+                        row.Hide();
                     }
                     else
                     {
-                        rowDataGrid.Show();
+                        row.Show();
                     }
 
-                    rowDataGrid.IsChecked = task.IsChecked;
-                    rowDataGrid.ProgressBar = task.Progress;
-                    rowDataGrid.Title = task.Title;
-                    rowDataGrid.VideoSize = task.VideoSize;
-                    rowDataGrid.IsLive = task.IsLive;
-                    rowDataGrid.Status = task.Status;
+                    row.IsChecked = task.IsChecked;
+                    row.ProgressBar = task.Progress;
+                    row.Title = task.Title;
+                    row.VideoSize = task.VideoSize;
+                    row.IsLive = task.IsLive;
+                    row.Status = task.Status;
                 }
             }
 
@@ -368,7 +368,7 @@ namespace Quatatix.UIControls
         #endregion
         #endregion
         #region Check for Update
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkLabelPaste_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             this.textBoxUrl.Text = Clipboard.GetText();
         }
@@ -383,10 +383,10 @@ namespace Quatatix.UIControls
         #endregion
 
         /// <summary>
-        /// This overload is wired to buttonPaste.Click. The LinkClicked overload serves linkLabel1.
-        /// Both replace the whole textbox with the clipboard text.
+        /// This overload is wired to buttonPaste.Click. The LinkClicked overload serves
+        /// linkLabelPaste. Both replace the whole textbox with the clipboard text.
         /// </summary>
-        private void linkLabel1_LinkClicked(object sender, EventArgs e)
+        private void linkLabelPaste_LinkClicked(object sender, EventArgs e)
         {
             this.textBoxUrl.Text = Clipboard.GetText();
         }
@@ -508,7 +508,7 @@ namespace Quatatix.UIControls
             this.tableLayoutTasks.ResumeLayout();
         }
 
-        private void linkLabel3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) => OpenLink("https://www.quatatix.example/go/contact");
+        private void linkLabelContact_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) => OpenLink("https://www.quatatix.example/go/contact");
 
         private void pictureBoxFB_Click(object sender, EventArgs e) => OpenLink("https://www.quatatix.example/go/fb");
 
@@ -550,7 +550,7 @@ namespace Quatatix.UIControls
         private ComboBox comboBoxQuality;
         private TableLayoutPanel tableLayoutPanel3;
         private Label label3;
-        private LinkLabel linkLabel1;
+        private LinkLabel linkLabelPaste;
         private Panel panelSettings;
         private Panel panelSettingsContent;
         private Panel panelSetttingsCheckForUpdate;
@@ -583,10 +583,10 @@ namespace Quatatix.UIControls
         private ComboBox comboBoxFilter;
         private CheckBox checkBoxAll;
         private Panel panelActions;
-        private Button button3;
-        private Button button2;
-        private Button button1;
-        private LinkLabel linkLabel3;
+        private Button buttonDeleteSelected;
+        private Button buttonPauseSelected;
+        private Button buttonStartSelected;
+        private LinkLabel linkLabelContact;
         private PictureBox pictureBoxTwitter;
         private PictureBox pictureBoxFB;
         private PictureBox pictureBoxDonate;
@@ -609,7 +609,7 @@ namespace Quatatix.UIControls
             this.pictureBoxDonate = new PictureBox();
             this.pictureBoxTwitter = new PictureBox();
             this.pictureBoxFB = new PictureBox();
-            this.linkLabel3 = new LinkLabel();
+            this.linkLabelContact = new LinkLabel();
             this.radioButtonSidebarSettings = new RadioButton();
             this.radioButtonSidebarActivity = new RadioButton();
             this.label2 = new Label();
@@ -620,9 +620,9 @@ namespace Quatatix.UIControls
             this.panelDashboardTop = new Panel();
             this.panel3 = new Panel();
             this.panelActions = new Panel();
-            this.button3 = new Button();
-            this.button2 = new Button();
-            this.button1 = new Button();
+            this.buttonDeleteSelected = new Button();
+            this.buttonPauseSelected = new Button();
+            this.buttonStartSelected = new Button();
             this.comboBoxFilter = new ComboBox();
             this.checkBoxAll = new CheckBox();
             this.tableLayoutPanel2 = new TableLayoutPanel();
@@ -635,7 +635,7 @@ namespace Quatatix.UIControls
             this.buttonClearTextbox = new PictureBox();
             this.buttonPaste = new PictureBox();
             this.tableLayoutPanel3 = new TableLayoutPanel();
-            this.linkLabel1 = new LinkLabel();
+            this.linkLabelPaste = new LinkLabel();
             this.label3 = new Label();
             this.panelSettings = new Panel();
             this.panelSettingsContent = new Panel();
@@ -712,7 +712,7 @@ namespace Quatatix.UIControls
             this.panelSidebar.Controls.Add(this.pictureBoxDonate);
             this.panelSidebar.Controls.Add(this.pictureBoxTwitter);
             this.panelSidebar.Controls.Add(this.pictureBoxFB);
-            this.panelSidebar.Controls.Add(this.linkLabel3);
+            this.panelSidebar.Controls.Add(this.linkLabelContact);
             this.panelSidebar.Controls.Add(this.radioButtonSidebarSettings);
             this.panelSidebar.Controls.Add(this.radioButtonSidebarActivity);
             this.panelSidebar.Controls.Add(this.label2);
@@ -761,21 +761,21 @@ namespace Quatatix.UIControls
             this.pictureBoxFB.TabStop = false;
             this.pictureBoxFB.Click += new EventHandler(this.pictureBoxFB_Click);
             // 
-            // linkLabel3
+            // linkLabelContact
             // 
-            this.linkLabel3.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.linkLabel3.AutoSize = true;
-            this.linkLabel3.Font = new Font("Segoe UI", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            this.linkLabel3.ForeColor = Color.White;
-            this.linkLabel3.LinkBehavior = LinkBehavior.HoverUnderline;
-            this.linkLabel3.LinkColor = Color.White;
-            this.linkLabel3.Location = new Point(30, 450);
-            this.linkLabel3.Name = "linkLabel3";
-            this.linkLabel3.Size = new Size(68, 15);
-            this.linkLabel3.TabIndex = 35;
-            this.linkLabel3.TabStop = true;
-            this.linkLabel3.Text = "Contact us ";
-            this.linkLabel3.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabel3_LinkClicked);
+            this.linkLabelContact.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.linkLabelContact.AutoSize = true;
+            this.linkLabelContact.Font = new Font("Segoe UI", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.linkLabelContact.ForeColor = Color.White;
+            this.linkLabelContact.LinkBehavior = LinkBehavior.HoverUnderline;
+            this.linkLabelContact.LinkColor = Color.White;
+            this.linkLabelContact.Location = new Point(30, 450);
+            this.linkLabelContact.Name = "linkLabelContact";
+            this.linkLabelContact.Size = new Size(68, 15);
+            this.linkLabelContact.TabIndex = 35;
+            this.linkLabelContact.TabStop = true;
+            this.linkLabelContact.Text = "Contact us ";
+            this.linkLabelContact.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabelContact_LinkClicked);
             // 
             // radioButtonSidebarSettings
             // 
@@ -925,72 +925,72 @@ namespace Quatatix.UIControls
             // panelActions
             // 
             this.panelActions.BackColor = Color.White;
-            this.panelActions.Controls.Add(this.button3);
-            this.panelActions.Controls.Add(this.button2);
-            this.panelActions.Controls.Add(this.button1);
+            this.panelActions.Controls.Add(this.buttonDeleteSelected);
+            this.panelActions.Controls.Add(this.buttonPauseSelected);
+            this.panelActions.Controls.Add(this.buttonStartSelected);
             this.panelActions.Location = new Point(154, 0);
             this.panelActions.Name = "panelActions";
             this.panelActions.Size = new Size(84, 21);
             this.panelActions.TabIndex = 9;
             // 
-            // button3
+            // buttonDeleteSelected
             // 
-            this.button3.AutoSize = true;
-            this.button3.BackgroundImage = Resources.icons8_delete_24;
-            this.button3.BackgroundImageLayout = ImageLayout.Zoom;
-            this.button3.Cursor = Cursors.Hand;
-            this.button3.Dock = DockStyle.Left;
-            this.button3.FlatAppearance.BorderColor = Color.FromArgb(243, 156, 18);
-            this.button3.FlatAppearance.BorderSize = 0;
-            this.button3.FlatAppearance.MouseDownBackColor = Color.FromArgb(241, 196, 15);
-            this.button3.FlatAppearance.MouseOverBackColor = Color.FromArgb(243, 156, 18);
-            this.button3.FlatStyle = FlatStyle.Flat;
-            this.button3.Location = new Point(56, 0);
-            this.button3.Margin = new Padding(0);
-            this.button3.Name = "button3";
-            this.button3.Padding = new Padding(2, 0, 0, 0);
-            this.button3.Size = new Size(28, 21);
-            this.button3.TabIndex = 14;
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new EventHandler(this.buttonDeleteSelected_Click);
+            this.buttonDeleteSelected.AutoSize = true;
+            this.buttonDeleteSelected.BackgroundImage = Resources.icons8_delete_24;
+            this.buttonDeleteSelected.BackgroundImageLayout = ImageLayout.Zoom;
+            this.buttonDeleteSelected.Cursor = Cursors.Hand;
+            this.buttonDeleteSelected.Dock = DockStyle.Left;
+            this.buttonDeleteSelected.FlatAppearance.BorderColor = Color.FromArgb(243, 156, 18);
+            this.buttonDeleteSelected.FlatAppearance.BorderSize = 0;
+            this.buttonDeleteSelected.FlatAppearance.MouseDownBackColor = Color.FromArgb(241, 196, 15);
+            this.buttonDeleteSelected.FlatAppearance.MouseOverBackColor = Color.FromArgb(243, 156, 18);
+            this.buttonDeleteSelected.FlatStyle = FlatStyle.Flat;
+            this.buttonDeleteSelected.Location = new Point(56, 0);
+            this.buttonDeleteSelected.Margin = new Padding(0);
+            this.buttonDeleteSelected.Name = "buttonDeleteSelected";
+            this.buttonDeleteSelected.Padding = new Padding(2, 0, 0, 0);
+            this.buttonDeleteSelected.Size = new Size(28, 21);
+            this.buttonDeleteSelected.TabIndex = 14;
+            this.buttonDeleteSelected.UseVisualStyleBackColor = true;
+            this.buttonDeleteSelected.Click += new EventHandler(this.buttonDeleteSelected_Click);
             // 
-            // button2
+            // buttonPauseSelected
             // 
-            this.button2.BackgroundImage = Resources.icons8_pause_24;
-            this.button2.BackgroundImageLayout = ImageLayout.Zoom;
-            this.button2.Cursor = Cursors.Hand;
-            this.button2.Dock = DockStyle.Left;
-            this.button2.FlatAppearance.BorderColor = Color.FromArgb(243, 156, 18);
-            this.button2.FlatAppearance.BorderSize = 0;
-            this.button2.FlatAppearance.MouseDownBackColor = Color.FromArgb(241, 196, 15);
-            this.button2.FlatAppearance.MouseOverBackColor = Color.FromArgb(243, 156, 18);
-            this.button2.FlatStyle = FlatStyle.Flat;
-            this.button2.Location = new Point(28, 0);
-            this.button2.Name = "button2";
-            this.button2.Padding = new Padding(2, 0, 0, 0);
-            this.button2.Size = new Size(28, 21);
-            this.button2.TabIndex = 13;
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new EventHandler(this.buttonPauseSelected_Click);
+            this.buttonPauseSelected.BackgroundImage = Resources.icons8_pause_24;
+            this.buttonPauseSelected.BackgroundImageLayout = ImageLayout.Zoom;
+            this.buttonPauseSelected.Cursor = Cursors.Hand;
+            this.buttonPauseSelected.Dock = DockStyle.Left;
+            this.buttonPauseSelected.FlatAppearance.BorderColor = Color.FromArgb(243, 156, 18);
+            this.buttonPauseSelected.FlatAppearance.BorderSize = 0;
+            this.buttonPauseSelected.FlatAppearance.MouseDownBackColor = Color.FromArgb(241, 196, 15);
+            this.buttonPauseSelected.FlatAppearance.MouseOverBackColor = Color.FromArgb(243, 156, 18);
+            this.buttonPauseSelected.FlatStyle = FlatStyle.Flat;
+            this.buttonPauseSelected.Location = new Point(28, 0);
+            this.buttonPauseSelected.Name = "buttonPauseSelected";
+            this.buttonPauseSelected.Padding = new Padding(2, 0, 0, 0);
+            this.buttonPauseSelected.Size = new Size(28, 21);
+            this.buttonPauseSelected.TabIndex = 13;
+            this.buttonPauseSelected.UseVisualStyleBackColor = true;
+            this.buttonPauseSelected.Click += new EventHandler(this.buttonPauseSelected_Click);
             // 
-            // button1
+            // buttonStartSelected
             // 
-            this.button1.BackgroundImage = Resources.icons8_play_24;
-            this.button1.BackgroundImageLayout = ImageLayout.Zoom;
-            this.button1.Cursor = Cursors.Hand;
-            this.button1.Dock = DockStyle.Left;
-            this.button1.FlatAppearance.BorderColor = Color.FromArgb(243, 156, 18);
-            this.button1.FlatAppearance.BorderSize = 0;
-            this.button1.FlatAppearance.MouseDownBackColor = Color.FromArgb(241, 196, 15);
-            this.button1.FlatAppearance.MouseOverBackColor = Color.FromArgb(243, 156, 18);
-            this.button1.FlatStyle = FlatStyle.Flat;
-            this.button1.Location = new Point(0, 0);
-            this.button1.Name = "button1";
-            this.button1.Padding = new Padding(2, 0, 5, 0);
-            this.button1.Size = new Size(28, 21);
-            this.button1.TabIndex = 12;
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new EventHandler(this.buttonStartSelected_Click);
+            this.buttonStartSelected.BackgroundImage = Resources.icons8_play_24;
+            this.buttonStartSelected.BackgroundImageLayout = ImageLayout.Zoom;
+            this.buttonStartSelected.Cursor = Cursors.Hand;
+            this.buttonStartSelected.Dock = DockStyle.Left;
+            this.buttonStartSelected.FlatAppearance.BorderColor = Color.FromArgb(243, 156, 18);
+            this.buttonStartSelected.FlatAppearance.BorderSize = 0;
+            this.buttonStartSelected.FlatAppearance.MouseDownBackColor = Color.FromArgb(241, 196, 15);
+            this.buttonStartSelected.FlatAppearance.MouseOverBackColor = Color.FromArgb(243, 156, 18);
+            this.buttonStartSelected.FlatStyle = FlatStyle.Flat;
+            this.buttonStartSelected.Location = new Point(0, 0);
+            this.buttonStartSelected.Name = "buttonStartSelected";
+            this.buttonStartSelected.Padding = new Padding(2, 0, 5, 0);
+            this.buttonStartSelected.Size = new Size(28, 21);
+            this.buttonStartSelected.TabIndex = 12;
+            this.buttonStartSelected.UseVisualStyleBackColor = true;
+            this.buttonStartSelected.Click += new EventHandler(this.buttonStartSelected_Click);
             // 
             // comboBoxFilter
             // 
@@ -1166,7 +1166,7 @@ namespace Quatatix.UIControls
             this.buttonPaste.TabIndex = 0;
             this.buttonPaste.TabStop = false;
             this.toolTip.SetToolTip(this.buttonPaste, "Paste a webpage url");
-            this.buttonPaste.Click += new EventHandler(this.linkLabel1_LinkClicked);
+            this.buttonPaste.Click += new EventHandler(this.linkLabelPaste_LinkClicked);
             // 
             // tableLayoutPanel3
             // 
@@ -1174,7 +1174,7 @@ namespace Quatatix.UIControls
             this.tableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 180F));
             this.tableLayoutPanel3.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 70F));
-            this.tableLayoutPanel3.Controls.Add(this.linkLabel1, 0, 0);
+            this.tableLayoutPanel3.Controls.Add(this.linkLabelPaste, 0, 0);
             this.tableLayoutPanel3.Controls.Add(this.label3, 1, 0);
             this.tableLayoutPanel3.Dock = DockStyle.Top;
             this.tableLayoutPanel3.Location = new Point(5, 15);
@@ -1185,21 +1185,21 @@ namespace Quatatix.UIControls
             this.tableLayoutPanel3.Size = new Size(845, 21);
             this.tableLayoutPanel3.TabIndex = 1;
             // 
-            // linkLabel1
+            // linkLabelPaste
             // 
-            this.linkLabel1.ActiveLinkColor = Color.FromArgb(241, 196, 15);
-            this.linkLabel1.AutoSize = true;
-            this.linkLabel1.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.linkLabel1.LinkBehavior = LinkBehavior.HoverUnderline;
-            this.linkLabel1.LinkColor = Color.White;
-            this.linkLabel1.Location = new Point(0, 0);
-            this.linkLabel1.Margin = new Padding(0);
-            this.linkLabel1.Name = "linkLabel1";
-            this.linkLabel1.Size = new Size(241, 17);
-            this.linkLabel1.TabIndex = 32;
-            this.linkLabel1.TabStop = true;
-            this.linkLabel1.Text = "Copy and paste the webpage url below:";
-            this.linkLabel1.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.linkLabelPaste.ActiveLinkColor = Color.FromArgb(241, 196, 15);
+            this.linkLabelPaste.AutoSize = true;
+            this.linkLabelPaste.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.linkLabelPaste.LinkBehavior = LinkBehavior.HoverUnderline;
+            this.linkLabelPaste.LinkColor = Color.White;
+            this.linkLabelPaste.Location = new Point(0, 0);
+            this.linkLabelPaste.Margin = new Padding(0);
+            this.linkLabelPaste.Name = "linkLabelPaste";
+            this.linkLabelPaste.Size = new Size(241, 17);
+            this.linkLabelPaste.TabIndex = 32;
+            this.linkLabelPaste.TabStop = true;
+            this.linkLabelPaste.Text = "Copy and paste the webpage url below:";
+            this.linkLabelPaste.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabelPaste_LinkClicked);
             // 
             // label3
             // 
