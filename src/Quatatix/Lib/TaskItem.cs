@@ -392,8 +392,7 @@ namespace Quatatix.Lib
                 {
                     // "/select," makes Explorer open the containing folder with the file
                     // highlighted; quotes keep paths with spaces whole.
-                    string argument = "/select, \"" + FinalFile + "\"";
-                    Process.Start("explorer.exe", argument);
+                    Process.Start("explorer.exe", "/select, \"" + FinalFile + "\"");
                 }
                 else
                 {
